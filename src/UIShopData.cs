@@ -19,7 +19,7 @@ public class UIShopData
     {
         get
         {
-            return 888888888;
+            return PlayerPrefs.GetInt("MyMoney");
         }
         set
         {

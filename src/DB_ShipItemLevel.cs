@@ -1,0 +1,15 @@
+/// <summary>
+/// A row of the table DB_ShipItemLevel: the stats and prices of one ship upgrade tier.
+/// </summary>
+public class DB_ShipItemLevel
+{
+    public int ItemLevel { get; set; }
+    public float Armor { get; set; }
+    public float Speed { get; set; }
+    public float Damage { get; set; }
+    public float Reload { get; set; }
+    public int ArmorPrice { get; set; }
+    public int SpeedPrice { get; set; }
+    public int DamagePrice { get; set; }
+    public int ReloadPrice { get; set; }
+}
