@@ -413,16 +413,16 @@ public class UIShopData
         switch (index)
         {
             case 1:
-                ret = PlayerPrefs.GetInt("ArmorLevel");
+                ret = PlayerPrefs.GetInt("ShipArmorLevel");
                 break;
             case 2:
-                ret = PlayerPrefs.GetInt("SpeedLevel");
+                ret = PlayerPrefs.GetInt("ShipSpeedLevel");
                 break;
             case 3:
-                ret = PlayerPrefs.GetInt("DamageLevel");
+                ret = PlayerPrefs.GetInt("ShipDamageLevel");
                 break;
             case 4:
-                ret = PlayerPrefs.GetInt("ReloadLevel");
+                ret = PlayerPrefs.GetInt("ShipReloadLevel");
                 break;
             default:
                 break;
@@ -435,16 +435,16 @@ public class UIShopData
         switch (index)
         {
             case 1:
-                PlayerPrefs.SetInt("ArmorLevel", curLevel+1);
+                PlayerPrefs.SetInt("ShipArmorLevel", curLevel+1);
                 break;
             case 2:
-                PlayerPrefs.SetInt("SpeedLevel", curLevel+1);
+                PlayerPrefs.SetInt("ShipSpeedLevel", curLevel+1);
                 break;
             case 3:
-                PlayerPrefs.SetInt("DamageLevel", curLevel+1);
+                PlayerPrefs.SetInt("ShipDamageLevel", curLevel+1);
                 break;
             case 4:
-                PlayerPrefs.SetInt("ReloadLevel", curLevel+1);
+                PlayerPrefs.SetInt("ShipReloadLevel", curLevel+1);
                 break;
             default:
                 break;

@@ -13,6 +13,7 @@ public class UIShopDataTests
         UIShopData.Init();
         PlayerPrefs.SetInt("ArmorLevel", 0);
         PlayerPrefs.SetInt("SpeedLevel", 0);
+        PlayerPrefs.SetInt("ShipSpeedLevel", 0);
         PlayerPrefs.SetInt("2", 0);
     }
 
@@ -57,6 +58,7 @@ public class UIShopDataTests
         Assert.Equal(880, UIShopData.Money);
         Assert.Equal(1, UIShopData.GetShipItemLevel(2));
         Assert.Equal(1.1f, UIShopData.GetShipItemValueF(2));
+        Assert.Equal(0, UIShopData.GetPlaneItemLevel(2));
     }
 
     [Fact]
