@@ -197,7 +197,6 @@ public class UIShopData
     {
         // Throws KeyNotFoundException for an unknown plane id before any money is spent.
         DB_Plane plane = m_PlaneList[planeid];
-        int itemLevel = GetPlaneItemLevel(index);
 
        
 
@@ -394,7 +393,6 @@ public class UIShopData
     public static bool ShipItemLevelUp(int shipid,int index)
     {
         DB_Ship ship = m_ShipList[shipid];
-        int itemLevel = GetShipItemLevel(index);
       
       
 
