@@ -42,7 +42,7 @@ public class UIShopWindow : MonoBehaviour
                 state = " locked";
             page.AppendLine(plane.PlaneId + " " + plane.PlaneName + " price " + plane.Price + " level " + plane.Level + state);
         }
-        for (int i = 1; i <= 4; i++)
+        for (int i = 1; i <= m_SlotNames.Length; i++)
         {
             page.AppendLine(m_SlotNames[i - 1] + " level " + UIShopData.GetPlaneItemLevel(i) + " value " + UIShopData.GetPlaneItemValueF(i) + " next price " + UIShopData.GetPlaneItemPrice(i));
         }
@@ -70,7 +70,7 @@ public class UIShopWindow : MonoBehaviour
         }
         if (page.Length == 0)
             page.AppendLine("No ship bought");
-        for (int i = 1; i <= 4; i++)
+        for (int i = 1; i <= m_SlotNames.Length; i++)
         {
             page.AppendLine(m_SlotNames[i - 1] + " level " + UIShopData.GetShipItemLevel(i) + " value " + UIShopData.GetShipItemValueF(i) + " next price " + UIShopData.GetShipItemPrice(i));
         }
